@@ -14,6 +14,17 @@ namespace NorraTra.Applications.AutoShutDown.Classes
         /// </summary>
         public const int EWX_FORCE = 4;
 
+        /// <summary>
+        /// The EWX flags above as an enum, OR-ed for ExitWindowsEx.
+        /// </summary>
+        public enum tagExitWindowsFlags : uint
+        {
+            EWX_LOGOFF = Win32API.EWX_LOGOFF,
+            EWX_POWEROFF = Win32API.EWX_POWEROFF,
+            EWX_REBOOT = Win32API.EWX_REBOOT,
+            EWX_FORCE = Win32API.EWX_FORCE,
+        }
+
 
         public const int TOKEN_ADJUST_PRIVILEGES = 32;
         public const int TOKEN_QUERY = 8;
@@ -41,13 +52,13 @@ namespace NorraTra.Applications.AutoShutDown.Classes
         }
 
         /// <summary>
-        /// Nonzero Hibernate hibernates; zero suspends. Returns zero on failure.
+        /// Hibernate true hibernates; false suspends. Returns zero on failure.
         /// </summary>
         [DllImport("Powrprof.dll")]
-        public static extern int SetSuspendState(int Hibernate, int ForceCritical, int DisableWakeEvent);
+        public static extern int SetSuspendState(bool Hibernate, bool ForceCritical, bool DisableWakeEvent);
 
         [DllImport("user32")]
-        public static extern int ExitWindowsEx(int uFlags, int dwReserved);
+        public static extern int ExitWindowsEx(uint uFlags, int dwReserved);
 
         [DllImport("advapi32")]
         public static extern int LookupPrivilegeValue(string lpSystemName,
