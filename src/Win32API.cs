@@ -76,6 +76,9 @@ namespace NorraTra.Applications.AutoShutDown.Classes
         [DllImport("kernel32")]
         public static extern IntPtr GetCurrentProcess();
 
+        [DllImport("kernel32")]
+        public static extern int CloseHandle(IntPtr hObject);
+
 
 
         /// <summary>
@@ -91,7 +94,10 @@ namespace NorraTra.Applications.AutoShutDown.Classes
                 return false;
 
             if (LookupPrivilegeValue(null, SE_SHUTDOWN_NAME, ref tokenPrivileges.Privileges.Luid) == 0)
+            {
+                CloseHandle(token);
                 return false;
+            }
 
             // Only one privilege entry fits in this struct, so the count must stay 1.
             tokenPrivileges.PrivilegeCount = 1;
@@ -107,9 +113,12 @@ namespace NorraTra.Applications.AutoShutDown.Classes
             if (AdjustTokenPrivileges(token, 0,
                  ref tokenPrivileges, 4 + (12 * tokenPrivileges.PrivilegeCount),
                  ref tokenReturn, ref SizeOfReturn) == 0)
+            {
+                CloseHandle(token);
                 return false;
+            }
 
-
+            CloseHandle(token);
 
             return true;
 

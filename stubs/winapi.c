@@ -2,7 +2,8 @@
  * Stand-in for the Windows API that src/Win32API.cs imports (user32, advapi32, kernel32,
  * Powrprof), since no Windows runs here. ExitWindowsEx and SetSuspendState touch nothing on
  * the machine: each appends one line with its name and arguments to the file named by
- * WINAPI_LOG, or prints it on standard output when that is unset. The token calls succeed.
+ * WINAPI_LOG, or prints it on standard output when that is unset. The token and handle calls
+ * succeed.
  */
 #include <stdio.h>
 #include <stdlib.h>
@@ -59,6 +60,11 @@ int LookupPrivilegeValue(const char *lpSystemName, const char *lpName, LUID *lpL
 
 int AdjustTokenPrivileges(void *TokenHandle, int DisableAllPrivileges, void *NewState,
     int BufferLength, void *PreviousState, int *ReturnLength)
+{
+    return 1;
+}
+
+int CloseHandle(void *hObject)
 {
     return 1;
 }
